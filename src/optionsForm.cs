@@ -42,7 +42,7 @@ namespace Agilent.SA.XRay
             // Setting a value outside the designer's Minimum 10 to Maximum 1000 throws
             // ArgumentOutOfRangeException, so callers must clamp first, e.g. 5 fails and 1000
             // passes.
-            set { bufferSizeUpDown.Value = (decimal)value; }
+            set { bufferSizeUpDown.Value = value; }
         }
 
         public bool EnableSeverSideBuffering
